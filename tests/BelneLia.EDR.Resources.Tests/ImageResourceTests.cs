@@ -46,6 +46,6 @@ public class ImageResourceTests
         }
 
         Assert.NotEmpty(paths);
-        Assert.Empty(paths.Where(path => !packed.Contains(path)));
+        Assert.All(paths, path => Assert.Contains(path, packed));
     }
 }
