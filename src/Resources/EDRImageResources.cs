@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows;
 using System.Windows.Interop;
@@ -144,8 +145,8 @@ public static class EDRImageResources
     }
 
     /// <summary>
-    /// The HBITMAP from GetHbitmap is a GDI handle that the caller owns, and nothing here releases
-    /// it. Each call allocates another one. Passing IntPtr.Zero as the palette uses the bitmap's
+    /// The HBITMAP from GetHbitmap is a GDI handle that the caller owns; it is deleted once WPF
+    /// has copied it into the returned source. Passing IntPtr.Zero as the palette uses the bitmap's
     /// own colours, and Int32Rect.Empty copies the whole source before it is scaled to width by
     /// height.
     /// </summary>
@@ -154,8 +155,19 @@ public static class EDRImageResources
         int width,
         int height)
     {
-        return Imaging.CreateBitmapSourceFromHBitmap(bmp.GetHbitmap(), new IntPtr(), Int32Rect.Empty, BitmapSizeOptions.FromWidthAndHeight(width, height));
+        IntPtr hBitmap = bmp.GetHbitmap();
+        try
+        {
+            return Imaging.CreateBitmapSourceFromHBitmap(hBitmap, new IntPtr(), Int32Rect.Empty, BitmapSizeOptions.FromWidthAndHeight(width, height));
+        }
+        finally
+        {
+            EDRImageResources.DeleteObject(hBitmap);
+        }
     }
+
+    [DllImport("gdi32.dll")]
+    private static extern bool DeleteObject(IntPtr hObject);
 
     /// <summary>
     /// The Dictionary access is unsynchronised, so this must run on one thread only, in practice
