@@ -141,7 +141,7 @@ public static class EDRImageResources
     {
         if (EDRImageResources._PropImageSourceMap.ContainsKey(imagePropertyName))
             return EDRImageResources._PropImageSourceMap[imagePropertyName];
-        return (ImageSource)null;
+        return null;
     }
 
     /// <summary>
@@ -158,7 +158,7 @@ public static class EDRImageResources
         IntPtr hBitmap = bmp.GetHbitmap();
         try
         {
-            return Imaging.CreateBitmapSourceFromHBitmap(hBitmap, new IntPtr(), Int32Rect.Empty, BitmapSizeOptions.FromWidthAndHeight(width, height));
+            return Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromWidthAndHeight(width, height));
         }
         finally
         {
