@@ -16,8 +16,4 @@ internal class EDRVersionInfo
     /// </summary>
     public const string registryKeyPath = "Software\\BelneLia\\B-JAC\\13.2";
     public const string InternalVersion = "38.0";
-
-    public EDRVersionInfo()
-    {
-    }
 }
